@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin
+{
+    /// <summary>
+    /// Class untuk memuat state session proses
+    /// </summary>
+    public class AppSession
+    {
+        /// <summary>
+        /// Holds the running state of one scraping session. All lists start empty rather than null,
+        /// so callers can add without checks.
+        /// </summary>
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        /// <summary>
+        /// ctor
+        /// </summary>
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            this.Code = code;
+            this.Name = name;
+            // Text fields start as empty strings, not null, so they can be compared or
+            // concatenated straight away.
+            this.LastProcess = "";
+            this.SearchKeyword = "";
+            this.Category = "";
+
+            this.TargetLimit = 10;
+            this.IsDebug = false;
+            this.IsLoadImage = false;
+            // Page and scroll counters are 1-based: a new session starts on page 1, first scroll.
+            this.Page = 1;
+            this.ScrollKe = 1;
+            this.IsProcessing = false;
+            this.IsStopScroll = false;
+            this.Cfg = cfg;
+
+            this.Targets = new List<LeadTarget>();
+            this.Results = new List<Lead>();
+            this.Logs = new List<Log>();
+
+            // ListIds and ListIdsStr start empty, so a new session begins with no listings marked
+            // as seen.
+            this.ListIds = new List<string>();
+            this.ListIdsStr = new List<string>();
+
+            this.JmlInsert = 0;
+            this.JmlUpdate = 0;
+            this.JmlIgnored = 0;
+
+            this.LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Replaces Results and Logs with the given list instances rather than copying them, and
+        /// stamps LastUpdate in UTC.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            this.Results = results;
+            this.Logs = logs;
+            this.LastUpdate = DateTime.UtcNow;
+        }
+    }
+}
