@@ -1,9 +1,5 @@
-using Mapster;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
-using Noope;
-using Nosa;
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.Drawing.Imaging;
@@ -12,11 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using static Nosa.FilterConsts;
-using One2carComConfigView = ETL.Columns.DataConfig.One2carComConfigView;
-using One2carComConfigRow = ETL.Columns.DataConfig.One2carComConfigRow;
 using Timer = System.Windows.Forms.Timer;
-using ETL.Columns.DataConfig;
 
 namespace Obsalin
 {
@@ -82,7 +74,7 @@ namespace Obsalin
             BtnProses.Enabled = true;
             Progres.Visible = false;
             // Export is offered only when at least one result has been collected.
-            BtnExportToExcel.Visible = (Result.Datas.Count > 0);
+            BtnExportToExcel.Visible = (conn.dtlTable.Rows.Count > 0);
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
             // The timestamp is set before SaveSession so the saved session records this stop.

@@ -1,12 +1,10 @@
 using AngleSharp.Dom;
-using SunnyUI.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WebView2.DevTools.Dom;
-using Z.ExtensionMethods;
 namespace Obsalin
 {
     /// <summary>

@@ -1,0 +1,69 @@
+using Obsalin;
+using Obsalin.SharedLibs;
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Runs a test on its own UI thread and drives the plug-in as its host does.</summary>
+static class Ui
+{
+    /// <summary>Two listings and every detail field that GetDetail reads, but fuel.</summary>
+    public const string Listings = @"<div class='tw-p-5 tw-items-start tw-space-y-2'>Vios</div><div class='tw-p-5 tw-items-start tw-space-y-2'>City</div>
+<select id='dealerseriesselect'></select><b id='vehicleYear'>2019</b><b id='vehicleMileage'>45000 km</b><b id='vehicleColor'>White</b>
+<b id='email'>a@b.th</b><b id='vehicleInteriorColor'>Black</b><b id='vehicleVin'>VIN1</b><b id='firstName'>Somchai</b><b id='body'>Sedan</b>
+<select id='makeselect'><option value='honda'>Honda</option><option value='toyota' selected>Toyota</option></select>
+<select id='modelyearselect'><option value='vios'>Vios</option></select><b id='progressBarDiv'>80%</b><img src='1.jpg'><img src='2.jpg'>";
+
+    /// <summary>Serves the page as the site's start page.</summary>
+    public static void Site(string page)
+    {
+        var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "index.html"), "<html><body>" + page + "</body></html>");
+        Environment.SetEnvironmentVariable("WEBVIEW2_PAGES", folder);
+    }
+
+    public static void Run(Action test)
+    {
+        Exception error = null;
+        var thread = new Thread(() =>
+        {
+            Application.ThreadException += (sender, e) => error = error ?? e.Exception;
+            try { test(); } catch (Exception e) { error = error ?? e; }
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        if (error != null) throw new Exception("UI thread failed", error);
+    }
+
+    public static void WaitFor(Func<bool> condition, int seconds = 60)
+    {
+        var until = DateTime.Now.AddSeconds(seconds);
+        while (!condition())
+        {
+            if (DateTime.Now > until) throw new TimeoutException();
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+
+    public static void Pump(int seconds) => Assert.Throws<TimeoutException>(() => WaitFor(() => false, seconds));
+
+    /// <summary>Loads the plug-in for the account as the host does and shows its form until the page has loaded.</summary>
+    public static AppPlugin Open(string code = null)
+    {
+        var plugin = new AppPlugin(new Account { Code = code ?? Guid.NewGuid().ToString("N"), Id = "1" }, new Form());
+        plugin.PluginForm().Show();
+        WaitFor(() => Find<Control>(plugin.FrmPlugin, "WebView21").Text != "");
+        return plugin;
+    }
+
+    public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+}
