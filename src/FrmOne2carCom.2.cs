@@ -23,25 +23,29 @@ namespace Obsalin
             BtnContinue.Visible = false;
             if (Session.LastProcess == Module1.SERT("༼༞༏༿༞༏༚༒༗", 551620475))
             {
-                Category.Enabled = false;
-                LimitResults.Enabled = false;
-                SaveToList.Enabled = false;
-                BtnOtherOptions.Enabled = false;
-                BtnActions.Enabled = false;
-                Progres.Visible = true;
-                BtnExportToExcel.Visible = false;
-                // These flags are set before GetDetail runs so the resumed run sees the running
-                // state.
-                Session.IsProcessing = true;
-                Session.IsStopScroll = true;
-                BtnProses.Text = BaseConfig<TranslationStrings>.Current.Stop;
-                BtnProses.Enabled = true;
-                // Both save timers run only while processing; ResetControlsForStart turns them off
-                // again.
-                timerSaveSetting.Enabled = true;
-                timerSaveToDb.Enabled = true;
+                ShowRunningState();
                 GetDetail();
             }
+        }
+        private void ShowRunningState()
+        {
+            Category.Enabled = false;
+            LimitResults.Enabled = false;
+            SaveToList.Enabled = false;
+            BtnOtherOptions.Enabled = false;
+            BtnActions.Enabled = false;
+            Progres.Visible = true;
+            BtnExportToExcel.Visible = false;
+            // These flags are set before GetDetail runs so the resumed run sees the running
+            // state.
+            Session.IsProcessing = true;
+            Session.IsStopScroll = true;
+            BtnProses.Text = BaseConfig<TranslationStrings>.Current.Stop;
+            BtnProses.Enabled = true;
+            // Both save timers run only while processing; ResetControlsForStart turns them off
+            // again.
+            timerSaveSetting.Enabled = true;
+            timerSaveToDb.Enabled = true;
         }
         private void HideWaitingIndicator()
         {

@@ -4,6 +4,10 @@ using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json.Linq;
 using AngleSharp.Text;
 using Obsalin.SharedLibs;
+using MiniExcelLibs;
+using System;
+using System.Web;
+using System.Windows.Forms;
 
 
 namespace Obsalin
@@ -21,18 +25,71 @@ namespace Obsalin
         {
             InitializeComponent();
             Session = new AppSession(account.Code, account.Id, new AppSettings());
+            WebView21.CoreWebView2.NavigationCompleted += WebView21_NavigationCompleted;
         }
 
+        private void WebView21_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
+        {
+            HideWaitingIndicator();
+            if (Session.IsProcessing) ScrollAndNextPage();
+        }
+
+        /// <summary>
+        /// Starts a run on the page the browser shows.
+        /// </summary>
         public void Start()
         {
+            ShowRunningState();
+            Session.TargetLimit = (int)LimitResults.Value;
+            Progres.Maximum = Session.TargetLimit;
+            Progres.Value = 0;
+            Session.LastProcess = Module1.SERT("༼༞༏༿༞༏༚༒༗", 551620475);
+            ScrollAndNextPage();
+        }
+
+        private void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing) ResetControlsForStart();
+            else Start();
         }
 
         public void ResetCount()
         {
+            Session.JmlInsert = 0;
+            Session.JmlUpdate = 0;
+            Session.JmlIgnored = 0;
         }
 
-        private void NextPage()
+        /// <summary>
+        /// Goes on to the next page while the run goes on and is under its limit; else the run ends.
+        /// </summary>
+        private async void NextPage()
         {
+            if (IsDisposed || !Session.IsProcessing) return;
+            if (Progres.Value >= Session.TargetLimit || (await GetList()).Count == 0)
+            {
+                ResetControlsForStart();
+                return;
+            }
+            Session.Page++;
+            var address = new UriBuilder(WebView21.Source);
+            var query = HttpUtility.ParseQueryString(address.Query);
+            query["page"] = Session.Page.ToString();
+            address.Query = query.ToString();
+            WebView21.CoreWebView2.Navigate(address.Uri.ToString());
+        }
+
+        private void BtnExportToExcel_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "Excel|*.xlsx", DefaultExt = "xlsx" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) ExportToExcel(dialog.FileName);
+            }
+        }
+
+        public void ExportToExcel(string fileName)
+        {
+            MiniExcel.SaveAs(fileName, conn.dtlTable, overwriteFile: true);
         }
 
         private void SaveSession(bool isContinue)

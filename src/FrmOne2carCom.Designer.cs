@@ -81,6 +81,7 @@ namespace Obsalin
             this.BtnProses.Name = "BtnProses";
             this.BtnProses.Size = new System.Drawing.Size(90, 28);
             this.BtnProses.Text = "Start";
+            this.BtnProses.Click += new System.EventHandler(this.BtnProses_Click);
             // 
             // BtnContinue
             // 
@@ -96,6 +97,7 @@ namespace Obsalin
             this.BtnExportToExcel.Size = new System.Drawing.Size(130, 28);
             this.BtnExportToExcel.Text = "Export to Excel";
             this.BtnExportToExcel.Visible = false;
+            this.BtnExportToExcel.Click += new System.EventHandler(this.BtnExportToExcel_Click);
             // 
             // Progres
             // 

@@ -22,6 +22,8 @@ namespace Obsalin
             List<HtmlElement> list = await GetList();
             foreach (var defaultelem in list)
             {
+                // A run that was stopped, or whose form was closed, reads nothing more.
+                if (IsDisposed || !Session.IsProcessing) break;
 
                 GetThread(() =>
                 {
@@ -148,6 +150,8 @@ namespace Obsalin
             {
                 conn.dtlTable.Rows.Add(dr);
             }
+            Session.JmlInsert++;
+            if (Progres.Value < Progres.Maximum) AdvanceProgress();
         }
 
         protected override void Dispose(bool disposing)

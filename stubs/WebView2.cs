@@ -175,11 +175,12 @@ namespace WebView2.DevTools.Dom
 
         public static async Task<string> GetInnerText(this Task<HtmlElement> element) => (await element).Element.TextContent.Trim();
 
-        /// <summary>A select's value is its chosen option's.</summary>
+        /// <summary>A select's value is its chosen option's, else its first option's, as in a browser.</summary>
         public static async Task<string> GetValueAsync(this Task<HtmlElement> element)
         {
             var found = (await element).Element;
-            return found is IHtmlSelectElement select ? select.Value : found.GetAttribute("value");
+            if (!(found is IHtmlSelectElement select)) return found.GetAttribute("value");
+            return (select.Options.FirstOrDefault(option => option.IsSelected) ?? select.Options.FirstOrDefault())?.Value;
         }
     }
 }

@@ -1,6 +1,7 @@
 using Obsalin;
 using Obsalin.SharedLibs;
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -28,18 +29,36 @@ static class Ui
         Environment.SetEnvironmentVariable("WEBVIEW2_PAGES", folder);
     }
 
+    // Mono's Windows Forms serves one UI thread, so every test runs on the same one.
+    static readonly BlockingCollection<Action> Tests = new BlockingCollection<Action>();
+
+    static Ui()
+    {
+        var thread = new Thread(() =>
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new FailureContext());
+            foreach (var test in Tests.GetConsumingEnumerable()) test();
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
     public static void Run(Action test)
     {
         Exception error = null;
-        var thread = new Thread(() =>
+        using (var done = new ManualResetEventSlim())
         {
-            Application.ThreadException += (sender, e) => error = error ?? e.Exception;
-            try { test(); } catch (Exception e) { error = error ?? e; }
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
-        });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+            Tests.Add(() =>
+            {
+                FailureContext.Error = null;
+                try { test(); } catch (Exception e) { error = e; }
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+                error = FailureContext.Error ?? error;
+                done.Set();
+            });
+            done.Wait();
+        }
         if (error != null) throw new Exception("UI thread failed", error);
     }
 
@@ -61,9 +80,23 @@ static class Ui
     {
         var plugin = new AppPlugin(new Account { Code = code ?? Guid.NewGuid().ToString("N"), Id = "1" }, new Form());
         plugin.PluginForm().Show();
-        WaitFor(() => Find<Control>(plugin.FrmPlugin, "WebView21").Text != "");
+        WaitFor(() => !Find<Control>(plugin.FrmPlugin, "Waiting").Visible);
         return plugin;
     }
 
     public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+
+    /// <summary>Keeps what the forms' async methods throw, which Mono's Windows Forms drops.</summary>
+    class FailureContext : SynchronizationContext
+    {
+        public static Exception Error;
+        readonly SynchronizationContext forms = new WindowsFormsSynchronizationContext();
+
+        public override void Send(SendOrPostCallback callback, object state) => forms.Send(callback, state);
+
+        public override void Post(SendOrPostCallback callback, object state) =>
+            forms.Post(value => { try { callback(value); } catch (Exception e) { Error = Error ?? e; } }, state);
+
+        public override SynchronizationContext CreateCopy() => this;
+    }
 }
