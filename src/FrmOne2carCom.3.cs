@@ -5,7 +5,9 @@ using Newtonsoft.Json.Linq;
 using AngleSharp.Text;
 using Obsalin.SharedLibs;
 using MiniExcelLibs;
+using Newtonsoft.Json;
 using System;
+using System.IO;
 using System.Web;
 using System.Windows.Forms;
 
@@ -21,17 +23,33 @@ namespace Obsalin
 
         private Microsoft.Web.WebView2.WinForms.WebView2 Browser => WebView21;
 
+        /// <summary>
+        /// The account's session, kept between runs of the program.
+        /// </summary>
+        private readonly string SessionFile;
+
+        private bool PageLoaded;
+
         public FrmOne2carCom(Account account, dynamic frmMenu)
         {
             InitializeComponent();
-            Session = new AppSession(account.Code, account.Id, new AppSettings());
+            SessionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sessions", account.Code + "_" + account.Id + ".json");
+            Session = File.Exists(SessionFile)
+                ? JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile))
+                : new AppSession(account.Code, account.Id, new AppSettings());
+            InitializeFilterUrls();
             WebView21.CoreWebView2.NavigationCompleted += WebView21_NavigationCompleted;
         }
 
         private void WebView21_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {
             HideWaitingIndicator();
-            if (Session.IsProcessing) ScrollAndNextPage();
+            if (!PageLoaded)
+            {
+                PageLoaded = true;
+                RefreshControlStates();
+            }
+            else if (Session.IsProcessing) ScrollAndNextPage();
         }
 
         /// <summary>
@@ -92,8 +110,27 @@ namespace Obsalin
             MiniExcel.SaveAs(fileName, conn.dtlTable, overwriteFile: true);
         }
 
+        /// <summary>
+        /// Writes the session; a run that does not go on is not resumed at the next start.
+        /// </summary>
         private void SaveSession(bool isContinue)
         {
+            if (!isContinue) Session.LastProcess = "";
+            Directory.CreateDirectory(Path.GetDirectoryName(SessionFile));
+            File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session));
+        }
+
+        private void timerSaveSetting_Tick(object sender, EventArgs e)
+        {
+            SaveSession(true);
+        }
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            using (var setting = new FrmOne2carComSetting(Session))
+            {
+                if (setting.ShowDialog(this) == DialogResult.OK) SaveSession(false);
+            }
         }
     }
 }

@@ -67,6 +67,7 @@ namespace Obsalin
             this.BtnOtherOptions.Name = "BtnOtherOptions";
             this.BtnOtherOptions.Size = new System.Drawing.Size(90, 28);
             this.BtnOtherOptions.Text = "Options";
+            this.BtnOtherOptions.Click += new System.EventHandler(this.BtnOtherOptions_Click);
             // 
             // BtnActions
             // 
@@ -120,6 +121,11 @@ namespace Obsalin
             this.WebView21.Name = "WebView21";
             this.WebView21.Size = new System.Drawing.Size(884, 516);
             this.WebView21.Source = new System.Uri("https://www.one2car.com/", System.UriKind.Absolute);
+            // 
+            // timerSaveSetting
+            // 
+            this.timerSaveSetting.Interval = 3000;
+            this.timerSaveSetting.Tick += new System.EventHandler(this.timerSaveSetting_Tick);
             // 
             // FrmOne2carCom
             // 

@@ -286,6 +286,7 @@ namespace Obsalin
             this.FilterUrls.Location = new System.Drawing.Point(10, 36);
             this.FilterUrls.Name = "FilterUrls";
             this.FilterUrls.Size = new System.Drawing.Size(490, 316);
+            this.FilterUrls.AcceptsReturn = true;
             this.FilterUrls.Multiline = true;
             this.FilterUrls.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             // 

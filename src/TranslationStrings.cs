@@ -17,7 +17,7 @@ namespace Obsalin
         public string GetDetail { get; set; } = "Get detail";
         public string NextPage { get; set; } = "Next page";
         public string Seconds { get; set; } = "seconds";
-        public string FilterBlockedUrls { get; set; } = "Blocked URLs, one per line (* matches any text)";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs (* matches any text)";
         public string ResetDefault { get; set; } = "Reset default";
         public string PhoneInitial { get; set; } = "phone initials";
         public string Start { get; set; } = "Start";

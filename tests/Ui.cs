@@ -84,6 +84,20 @@ static class Ui
         return plugin;
     }
 
+    /// <summary>Opens the options from BtnOtherOptions, edits them and presses OK.</summary>
+    public static void Options(FrmOne2carCom form, Action<Form> edit)
+    {
+        Exception error = null;
+        form.BeginInvoke((Action)(() =>
+        {
+            var dialog = Application.OpenForms.OfType<FrmOne2carComSetting>().Single();
+            try { edit(dialog); } catch (Exception e) { error = e; }
+            Find<Button>(dialog, "btnOK").PerformClick();
+        }));
+        Find<Button>(form, "BtnOtherOptions").PerformClick();
+        if (error != null) throw error;
+    }
+
     public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
     /// <summary>Keeps what the forms' async methods throw, which Mono's Windows Forms drops.</summary>
