@@ -46,35 +46,21 @@ namespace Microsoft.Web.WebView2.WinForms
 
 namespace Microsoft.Web.WebView2.Core
 {
-    public enum CoreWebView2WebResourceContext { All, Document, Image, Script, Stylesheet, Fetch, XmlHttpRequest, Other }
+    public enum CoreWebView2WebResourceContext { All, Document }
 
-    public class CoreWebView2NavigationCompletedEventArgs : EventArgs
-    {
-        public bool IsSuccess { get; internal set; }
-    }
+    public class CoreWebView2NavigationCompletedEventArgs : EventArgs { }
 
-    public class CoreWebView2WebResourceRequest
-    {
-        public string Uri { get; internal set; }
-    }
-
-    public class CoreWebView2WebResourceResponse
-    {
-        public int StatusCode { get; internal set; }
-        public string ReasonPhrase { get; internal set; }
-    }
+    public class CoreWebView2WebResourceResponse { }
 
     public class CoreWebView2WebResourceRequestedEventArgs : EventArgs
     {
-        public CoreWebView2WebResourceRequest Request { get; internal set; }
-        public CoreWebView2WebResourceContext ResourceContext { get; internal set; }
         public CoreWebView2WebResourceResponse Response { get; set; }
     }
 
     public class CoreWebView2Environment
     {
         public CoreWebView2WebResourceResponse CreateWebResourceResponse(Stream content, int statusCode, string reasonPhrase, string headers) =>
-            new CoreWebView2WebResourceResponse { StatusCode = statusCode, ReasonPhrase = reasonPhrase };
+            new CoreWebView2WebResourceResponse();
     }
 
     public class CoreWebView2
@@ -117,18 +103,13 @@ namespace Microsoft.Web.WebView2.Core
 
         private void Load()
         {
-            var args = new CoreWebView2WebResourceRequestedEventArgs
-            {
-                Request = new CoreWebView2WebResourceRequest { Uri = Source },
-                ResourceContext = CoreWebView2WebResourceContext.Document
-            };
+            var args = new CoreWebView2WebResourceRequestedEventArgs();
             if (filters.Any(filter => filter.IsMatch(Source))) WebResourceRequested?.Invoke(this, args);
             var path = Path(new Uri(Source));
-            var found = args.Response == null && File.Exists(path);
-            Document = new HtmlParser().ParseDocument(found ? File.ReadAllText(path) : "");
+            Document = new HtmlParser().ParseDocument(args.Response == null && File.Exists(path) ? File.ReadAllText(path) : "");
             view.Text = Document.Body.TextContent.Trim();
             view.Invalidate();
-            NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs { IsSuccess = found });
+            NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs());
         }
 
         private static string Path(Uri uri)
