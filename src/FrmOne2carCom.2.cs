@@ -82,7 +82,7 @@ namespace Obsalin
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
             // The timestamp is set before SaveSession so the saved session records this stop.
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
         private void AdvanceProgress()

@@ -121,8 +121,10 @@ namespace Obsalin
                 // their text.
                 dr["品牌"] = await WebView21.CoreWebView2.FindElementByIdAsync("makeselect").GetValueAsync();
             }
-            // The photo address is taken from the last img element on the page.
-            string value = await WebView21.CoreWebView2.FindElementsByTagName("img").LastOrDefault().GetAttributeValueAsync("src");
+            // The photo address is taken from the last img element on the page; a page with none
+            // leaves it empty.
+            HtmlElement img = WebView21.CoreWebView2.FindElementsByTagName("img").LastOrDefault();
+            string value = img == null ? null : await img.GetAttributeValueAsync("src");
 
             dr["图片地址"] = value;
 

@@ -117,7 +117,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
 
             }
             catch (Exception ex)
@@ -167,7 +167,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = _.IsSaveOnlyHasPhone;
 
             LblInterval.Text = _.Interval;
-            LblIntervalList.Text = _.GetDetail;
+            LblIntervalList.Text = _.GetList;
             LblIntervalNextPage.Text = _.NextPage;
             LblIntervalDetail.Text = _.GetDetail;
             LblSecond1.Text = _.Seconds;

@@ -78,6 +78,19 @@ public class RunTests
     });
 
     [Fact]
+    public void ADetailPageWithNoImageStillStoresItsRow() => Ui.Run(() =>
+    {
+        Ui.Site(Ui.Listings.Replace("<img src='1.jpg'><img src='2.jpg'>", ""));
+        var form = OpenWithLimit(1);
+        var count = conn.dtlTable.Rows.Count;
+
+        form.Start();
+        Ui.WaitFor(() => !form.Session.IsProcessing);
+
+        Assert.Equal(DBNull.Value, RowsSince(count).Last()["图片地址"]);
+    });
+
+    [Fact]
     public void APageThatListsNothingEndsTheRun() => Ui.Run(() =>
     {
         Ui.Site("<p>No cars</p>");
