@@ -23,17 +23,17 @@ namespace Obsalin
             this.LblInterval = new Sunny.UI.UILabel();
             this.LblIntervalList = new Sunny.UI.UILabel();
             this.IntervalListMin = new Sunny.UI.UITextBox();
-            this.uiLabel11 = new Sunny.UI.UILabel();
+            this.LblTo1 = new Sunny.UI.UILabel();
             this.IntervalListMax = new Sunny.UI.UITextBox();
             this.LblSecond1 = new Sunny.UI.UILabel();
             this.LblIntervalNextPage = new Sunny.UI.UILabel();
             this.IntervalNextPageMin = new Sunny.UI.UITextBox();
-            this.uiLabel7 = new Sunny.UI.UILabel();
+            this.LblTo2 = new Sunny.UI.UILabel();
             this.IntervalNextPageMax = new Sunny.UI.UITextBox();
             this.LblSecond2 = new Sunny.UI.UILabel();
             this.LblIntervalDetail = new Sunny.UI.UILabel();
             this.IntervalDetailMin = new Sunny.UI.UITextBox();
-            this.uiLabel1 = new Sunny.UI.UILabel();
+            this.LblTo3 = new Sunny.UI.UILabel();
             this.IntervalDetailMax = new Sunny.UI.UITextBox();
             this.LblSecond3 = new Sunny.UI.UILabel();
             this.LblFilterUrls = new Sunny.UI.UILabel();
@@ -68,17 +68,17 @@ namespace Obsalin
             this.TabOptions.Controls.Add(this.LblInterval);
             this.TabOptions.Controls.Add(this.LblIntervalList);
             this.TabOptions.Controls.Add(this.IntervalListMin);
-            this.TabOptions.Controls.Add(this.uiLabel11);
+            this.TabOptions.Controls.Add(this.LblTo1);
             this.TabOptions.Controls.Add(this.IntervalListMax);
             this.TabOptions.Controls.Add(this.LblSecond1);
             this.TabOptions.Controls.Add(this.LblIntervalNextPage);
             this.TabOptions.Controls.Add(this.IntervalNextPageMin);
-            this.TabOptions.Controls.Add(this.uiLabel7);
+            this.TabOptions.Controls.Add(this.LblTo2);
             this.TabOptions.Controls.Add(this.IntervalNextPageMax);
             this.TabOptions.Controls.Add(this.LblSecond2);
             this.TabOptions.Controls.Add(this.LblIntervalDetail);
             this.TabOptions.Controls.Add(this.IntervalDetailMin);
-            this.TabOptions.Controls.Add(this.uiLabel1);
+            this.TabOptions.Controls.Add(this.LblTo3);
             this.TabOptions.Controls.Add(this.IntervalDetailMax);
             this.TabOptions.Controls.Add(this.LblSecond3);
             this.TabOptions.Name = "TabOptions";
@@ -194,12 +194,12 @@ namespace Obsalin
             this.IntervalListMin.Name = "IntervalListMin";
             this.IntervalListMin.Size = new System.Drawing.Size(50, 24);
             // 
-            // uiLabel11
+            // LblTo1
             // 
-            this.uiLabel11.Location = new System.Drawing.Point(184, 268);
-            this.uiLabel11.Name = "uiLabel11";
-            this.uiLabel11.Size = new System.Drawing.Size(14, 20);
-            this.uiLabel11.Text = "-";
+            this.LblTo1.Location = new System.Drawing.Point(184, 268);
+            this.LblTo1.Name = "LblTo1";
+            this.LblTo1.Size = new System.Drawing.Size(14, 20);
+            this.LblTo1.Text = "-";
             // 
             // IntervalListMax
             // 
@@ -225,12 +225,12 @@ namespace Obsalin
             this.IntervalNextPageMin.Name = "IntervalNextPageMin";
             this.IntervalNextPageMin.Size = new System.Drawing.Size(50, 24);
             // 
-            // uiLabel7
+            // LblTo2
             // 
-            this.uiLabel7.Location = new System.Drawing.Point(184, 298);
-            this.uiLabel7.Name = "uiLabel7";
-            this.uiLabel7.Size = new System.Drawing.Size(14, 20);
-            this.uiLabel7.Text = "-";
+            this.LblTo2.Location = new System.Drawing.Point(184, 298);
+            this.LblTo2.Name = "LblTo2";
+            this.LblTo2.Size = new System.Drawing.Size(14, 20);
+            this.LblTo2.Text = "-";
             // 
             // IntervalNextPageMax
             // 
@@ -256,12 +256,12 @@ namespace Obsalin
             this.IntervalDetailMin.Name = "IntervalDetailMin";
             this.IntervalDetailMin.Size = new System.Drawing.Size(50, 24);
             // 
-            // uiLabel1
+            // LblTo3
             // 
-            this.uiLabel1.Location = new System.Drawing.Point(184, 328);
-            this.uiLabel1.Name = "uiLabel1";
-            this.uiLabel1.Size = new System.Drawing.Size(14, 20);
-            this.uiLabel1.Text = "-";
+            this.LblTo3.Location = new System.Drawing.Point(184, 328);
+            this.LblTo3.Name = "LblTo3";
+            this.LblTo3.Size = new System.Drawing.Size(14, 20);
+            this.LblTo3.Text = "-";
             // 
             // IntervalDetailMax
             // 
@@ -295,7 +295,7 @@ namespace Obsalin
             this.ClientSize = new System.Drawing.Size(520, 426);
             this.Controls.Add(this.Tab1);
             this.Name = "FrmOne2carComSetting";
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmOne2carComSetting_Load);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.Tab1.ResumeLayout(false);
             this.ResumeLayout(false);
