@@ -20,18 +20,18 @@ namespace Obsalin
             // Only the number of entries found here matters. Each pass reads whatever page is
             // currently shown, not the listing element itself.
             List<HtmlElement> list = await GetList();
-            foreach (var defaultelem in list)
+            foreach (var listing in list)
             {
                 // A run that was stopped, or whose form was closed, reads nothing more.
                 if (IsDisposed || !Session.IsProcessing) break;
 
-                GetThread(() =>
+                RunOnUiThread(() =>
                 {
                     GetDetail();//接口获取用这个
                 });
                 // The wait between listings is drawn from the range 2 to 5, so requests are not
                 // sent at a fixed rate.
-                await Task.Delay(_MilSecTimeLong(2, 5));
+                await Task.Delay(RandomMilliseconds(2, 5));
 
 
 

@@ -13,7 +13,7 @@ namespace Obsalin
         /// <summary>
         /// Hands the action to the form's UI thread, the only one that may use the browser.
         /// </summary>
-        public void GetThread(Action action)
+        public void RunOnUiThread(Action action)
         {
             BeginInvoke(action);
         }
@@ -21,7 +21,7 @@ namespace Obsalin
         /// <summary>
         /// A random wait in milliseconds, between min and max seconds.
         /// </summary>
-        public int _MilSecTimeLong(int min, int max)
+        public int RandomMilliseconds(int min, int max)
         {
             return Random.Next(min * 1000, max * 1000 + 1);
         }
