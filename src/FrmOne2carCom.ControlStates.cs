@@ -60,7 +60,7 @@ namespace Obsalin
                 // StringSplitOptions.None keeps empty entries, so consecutive separators pass
                 // empty URLs on.
                 var urls = this.Session.Cfg.FilterUrls.Split(new string[] { Module1.SERT("\uDDAC", 363519440) }, StringSplitOptions.None);
-                this.Browser.InitFilterUrl(urls, CoreWebView2WebResourceContext.All);
+                this.WebView21.InitFilterUrl(urls, CoreWebView2WebResourceContext.All);
             }
         }
         private void ResetControlsForStart()

@@ -21,8 +21,6 @@ namespace Obsalin
     {
         public AppSession Session;
 
-        private Microsoft.Web.WebView2.WinForms.WebView2 Browser => WebView21;
-
         /// <summary>
         /// The account's session, kept between runs of the program.
         /// </summary>
